@@ -1,0 +1,10 @@
+using UnityEngine;
+using MHomiLibrary;
+
+public class HStage3Btn : MonoBehaviour
+{
+    public void OnClick()
+    {
+        HSingletonScene<HStageMng>.I.ChangeScene("HStage3");
+    }
+}

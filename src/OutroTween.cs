@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class OutroTween : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	/// <summary>
+	/// Loads the scene by name, so the name must be in the build settings.
+	/// </summary>
+	public void Outro () {
+		Application.LoadLevel ("4_Outroscene");
+	}
+}
