@@ -59,6 +59,7 @@ static class GameScene
 		cUp.RightBtnSc = cDown.RightBtnSc = cLeft.RightBtnSc = cRight;
 		cUp.DownBtnSc = cLeft.DownBtnSc = cRight.DownBtnSc = cDown;
 		cDown.UpBtnSc = cLeft.UpBtnSc = cRight.UpBtnSc = cUp;
+		cUp.HeroControlSc = cDown.HeroControlSc = cLeft.HeroControlSc = cRight.HeroControlSc = cControl;
 		GameObject stageBtns = Make.Obj("StageBtns", ui, 0, 150, 0, false);
 		Make.Button<HStage1Btn>("Stage1Btn", stageBtns, -150, 0, b => b.OnClick);
 		Make.Button<HStage2Btn>("Stage2Btn", stageBtns, 0, 0, b => b.OnClick);

@@ -9,15 +9,16 @@ public class DownBtn : MonoBehaviour
     public UpBtn UpBtnSc;
     public RightBtn RightBtnSc;
     public LeftBtn LeftBtnSc;
+    public HeroControl HeroControlSc;
 
-    public bool bDownDie = false;
+    public bool bDownDie { get { return HeroControlSc.bDownDie; } set { HeroControlSc.bDownDie = value; } }
 
-    public bool bDownBtnOverlap = false;
+    public bool bDownBtnOverlap { get { return HeroControlSc.bDownBtnOverlap; } set { HeroControlSc.bDownBtnOverlap = value; } }
 
     public void SDownBtn()
     {
         // All four latches must be clear, so a second press of any arrow is ignored until
-        // something resets the latches.
+        // the hero's turn ends and clears them.
         if (!UpBtnSc.bUpBtnOverlap && !RightBtnSc.bRightBtnOverlap && !
             LeftBtnSc.bLeftBtnOverlap && !bDownBtnOverlap)
         {

@@ -9,10 +9,11 @@ public class LeftBtn : MonoBehaviour
     public UpBtn UpBtnSc;
     public RightBtn RightBtnSc;
     public DownBtn DownBtnSc;
+    public HeroControl HeroControlSc;
 
-    public bool bLeftDie;
+    public bool bLeftDie { get { return HeroControlSc.bLeftDie; } set { HeroControlSc.bLeftDie = value; } }
 
-    public bool bLeftBtnOverlap = false;
+    public bool bLeftBtnOverlap { get { return HeroControlSc.bLeftBtnOverlap; } set { HeroControlSc.bLeftBtnOverlap = value; } }
 
     public void SLeftBtn()
     {

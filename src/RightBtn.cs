@@ -9,10 +9,11 @@ public class RightBtn : MonoBehaviour
     public UpBtn UpBtnSc;
     public LeftBtn LeftBtnSc;
     public DownBtn DownBtnSc;
+    public HeroControl HeroControlSc;
 
-    public bool bRightDie = false;
+    public bool bRightDie { get { return HeroControlSc.bRightDie; } set { HeroControlSc.bRightDie = value; } }
 
-    public bool bRightBtnOverlap = false;
+    public bool bRightBtnOverlap { get { return HeroControlSc.bRightBtnOverlap; } set { HeroControlSc.bRightBtnOverlap = value; } }
 
     public void SRightBtn()
     {

@@ -9,9 +9,10 @@ public class UpBtn : MonoBehaviour
     public LeftBtn LeftBtnSc;
     public RightBtn RightBtnSc;
     public DownBtn DownBtnSc;
+    public HeroControl HeroControlSc;
 
-    public bool bUpDie;
-    public bool bUpBtnOverlap;
+    public bool bUpDie { get { return HeroControlSc.bUpDie; } set { HeroControlSc.bUpDie = value; } }
+    public bool bUpBtnOverlap { get { return HeroControlSc.bUpBtnOverlap; } set { HeroControlSc.bUpBtnOverlap = value; } }
 
     public void SUpBtn()
     {

@@ -65,6 +65,30 @@ public class GameTests : PlayerTest
 	}
 
 	[Fact]
+	public void EachArrowTurnsTheHeroLikeItsSwipeAndIsRefusedMidTurn()
+	{
+		foreach (string sDirection in new[] { "Left", "Right", "Up", "Down" })
+		{
+			Player.Start();
+			Transform cHero = ToStage1();
+			Run("swipe " + sDirection.ToLower(), "wait 0.3");
+			Vector3 cForward = cHero.forward, cUp = cHero.up;
+
+			Player.Start();
+			cHero = ToStage1();
+			Run("tap " + sDirection + "Btn", "tap LeftBtn", "tap UpBtn");
+			Assert.Equal(1, StageMng.nRotate);
+			Run("wait 0.3");
+			Assert.Equal(cForward, cHero.forward);
+			Assert.Equal(cUp, cHero.up);
+			Assert.NotEqual(Vector3.forward, cForward);
+
+			Run("tap " + sDirection + "Btn", "wait 0.3");
+			Assert.Equal(2, StageMng.nRotate);
+		}
+	}
+
+	[Fact]
 	public void HeroStartsSquareAndSpaceSnapsItToTheAcceptedPose()
 	{
 		ToGame();
