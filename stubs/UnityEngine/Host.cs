@@ -13,7 +13,6 @@ namespace UnityEngine
 		internal static readonly List<GameObject> cRoots = new List<GameObject>();
 		internal static readonly List<Tuple<string, Action>> cScenes = new List<Tuple<string, Action>>();
 		internal static int nPending = -1;
-		internal static bool bQuit;
 
 		static readonly HashSet<GameObject> cKept = new HashSet<GameObject>();
 		static readonly List<Object> cDoomed = new List<Object>();
@@ -22,7 +21,7 @@ namespace UnityEngine
 		static bool bBuilding;
 
 		public static string sScene { get; private set; }
-		public static bool bQuitting { get { return bQuit; } }
+		public static bool bQuitting { get; internal set; }
 
 		/// <summary>
 		/// What the scripts threw: Unity logs it and goes on, and so does this.
@@ -43,7 +42,7 @@ namespace UnityEngine
 			cErrors.Clear();
 			cScenes.Clear();
 			cScenes.AddRange(scenes);
-			bQuit = false;
+			bQuitting = false;
 			Time.timeScale = 1f;
 			Time.time = 0f;
 			Input.bHeld = Input.bDown = Input.bUp = false;
@@ -116,7 +115,7 @@ namespace UnityEngine
 
 			Input.bDown = Input.bUp = false;
 			Input.cKeys.Clear();
-			if (nPending >= 0 && !bQuit) Load(nPending);
+			if (nPending >= 0 && !bQuitting) Load(nPending);
 		}
 
 		static bool Runs(MonoBehaviour b) { return !b.bDestroyed && b.enabled && b.gameObject.activeInHierarchy; }

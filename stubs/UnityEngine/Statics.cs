@@ -57,7 +57,7 @@ namespace UnityEngine
 			else Host.nPending = n;
 		}
 
-		public static void Quit() { Host.bQuit = true; }
+		public static void Quit() { Host.bQuitting = true; }
 	}
 
 	public static class Screen
