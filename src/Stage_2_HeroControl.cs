@@ -170,8 +170,7 @@ public class Stage_2_HeroControl : MonoBehaviour
 		// Outside the input guard, Space sets the accepted pose even after failure or clear.
 		if(Input.GetKeyDown(KeyCode.Space))
 		{
-			this.HeroGams.transform.forward = Vector3.up;
-			this.HeroGams.transform.up = Vector3.left;
+			this.HeroGams.transform.rotation = Quaternion.Euler(new Vector3(-90, 0, 90));
 		}
 		
 		if(bHeroDie == true)

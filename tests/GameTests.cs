@@ -7,10 +7,8 @@ using Xunit;
 /// </summary>
 public class GameTests : PlayerTest
 {
-	static readonly Vector3[] cAccepted = { new Vector3(-90, 0, 0), new Vector3(-90, 90, 0), new Vector3(90, 0, 0) };
-
 	/// <summary>
-	/// Puts each stage's hero in a pose that its stage accepts and lets the holes come: the run ends in
+	/// Snaps each stage's hero with that stage's own Space key and lets the holes come: the run ends in
 	/// the results.
 	/// </summary>
 	void ClearAllStages()
@@ -18,8 +16,7 @@ public class GameTests : PlayerTest
 		ToStage1();
 		for (int n = 1; n <= 8; n++)
 		{
-			Run("wait 0.1");
-			Find("Hero").transform.localRotation = Quaternion.Euler(cAccepted[System.Math.Min(n, 3) - 1]);
+			Run("wait 0.1", "key Space");
 			for (int i = 0; i < 100 && State == "HStage" + n; i++) Run("wait 0.1");
 		}
 	}
