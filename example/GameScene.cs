@@ -62,8 +62,10 @@ static class GameScene
 		cUp.HeroControlSc = cDown.HeroControlSc = cLeft.HeroControlSc = cRight.HeroControlSc = cControl;
 		GameObject stageBtns = Make.Obj("StageBtns", ui, 0, 150, 0, false);
 		Make.Button<HStage1Btn>("Stage1Btn", stageBtns, -150, 0, b => b.OnClick);
-		Make.Button<HStage2Btn>("Stage2Btn", stageBtns, 0, 0, b => b.OnClick);
-		Make.Button<HStage3Btn>("Stage3Btn", stageBtns, 150, 0, b => b.OnClick);
+		// The stage-jump buttons are the group that a pause hides for good; Stage1Btn stays.
+		GameObject jumpBtns = Make.Obj("JumpBtns", stageBtns);
+		Make.Button<HStage2Btn>("Stage2Btn", jumpBtns, 0, 0, b => b.OnClick);
+		Make.Button<HStage3Btn>("Stage3Btn", jumpBtns, 150, 0, b => b.OnClick);
 		UILabel cPoint = Make.Label("PointLabel", ui, -250, 470);
 		cPoint.gameObject.AddComponent<PointLabel>().GamePointLabel = cPoint;
 		UILabel cRotate = Make.Label("StageLabel", ui, 250, 470);
@@ -100,7 +102,7 @@ static class GameScene
 		cCount.CountGams = count;
 		cCount.CameraChangeBtn = cCameraChange.gameObject;
 		cCount.ResumeBtnSc = cResume;
-		cPause.BtnGams = stageBtns;
+		cPause.BtnGams = jumpBtns;
 		cPause.PauseGams = cPause.gameObject;
 		cPause.ResumeGams = resumePanel;
 		cPause.StagesGams = stages;

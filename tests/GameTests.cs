@@ -185,6 +185,14 @@ public class GameTests : PlayerTest
 	}
 
 	[Fact]
+	public void PauseBeforeStageOneLeavesStage1BtnToBeginIt()
+	{
+		ToGame();
+		Run("wait 5", "tap PauseBtn", "tap ResumeBtn", "wait 4.5", "tap Stage1Btn");
+		Assert.Equal("HStage1", State);
+	}
+
+	[Fact]
 	public void MenuButtonOnThePauseScreenFadesToTheMenu()
 	{
 		ToStage1();
