@@ -2,7 +2,6 @@
 // The hole column rises from y 4.8 at HeroDown's 0.05 a second, so MinTaMong hands over after 4 s, hole N
 // meets the heroes' place (y -5) at 12 + 5 (N - 1) s and the Girl at 52 s; S slows it to 0.03 a second.
 using UnityEngine;
-using MHomiLibrary;
 
 static class GameScene
 {
@@ -32,7 +31,6 @@ static class GameScene
 		GameObject column = Make.Obj("HoleDown", stages, 0, 4.8f);
 		HeroDown cHeroDown = column.AddComponent<HeroDown>();
 		cHeroDown.HeroSpaceGams = column;
-		cScroll.HeroDownSc = cHeroDown;
 		for (int n = 1; n <= 8; n++)
 		{
 			Box(Make.Obj("Hole" + n, column, 0, -10.4f - 0.25f * (n - 1)), "Hole", 0.01f);
@@ -156,7 +154,6 @@ static class GameScene
 			GameObject hero = Make.Obj("Hero", template);
 			Box(hero, "Untagged", 0.02f);
 			dynamic cHero = hero.AddComponent(cHeroTypes[n - 1]);
-			cHero.HeroDownGams = column;
 			cHero.HeroGams = hero;
 			cHero.RetryGams = cRetry.gameObject;
 			cHero.GameBtnsGams = gameBtns;
@@ -164,19 +161,11 @@ static class GameScene
 			cHero.RetrySceneGams = retryScene;
 			cHero.StageLabelGams = cRotate.gameObject;
 			cHero.PointLabelGams = cPoint.gameObject;
-			cHero.UpBtnGams = cUp.gameObject;
-			cHero.DownBtnGams = cDown.gameObject;
-			cHero.LeftBtnGams = cLeft.gameObject;
-			cHero.RightBtnGams = cRight.gameObject;
 			cHero.StageGams = new[] { stageBtns, stages };
 			cHero.GameClearAni = cClearAni;
 			cHero.GameFailAni = cFailAni;
 			cHero.HeroChangeAni = Make.Anim(hero, "HeroChange", 1.5f);
 			cHero.HeroDownSc = cHeroDown;
-			cHero.UpBtnSc = cUp;
-			cHero.DownBtnSc = cDown;
-			cHero.RightBtnSc = cRight;
-			cHero.LeftBtnSc = cLeft;
 			cHero.HeroControlSc = cControl;
 			if (n < 8)
 			{
@@ -192,7 +181,6 @@ static class GameScene
 			cInstantiate.GetType().GetField("Stage_" + n + "Sc").SetValue(cInstantiate, (object)cHero);
 			dynamic cState = stageMng.AddComponent(cStateTypes[n - 1]);
 			cState.StagePrefabGams = template;
-			cState.CameraChangeGams = cCameraChange.gameObject;
 			cState.CameraChangeSc = cCameraChange;
 			cStageMng.SceneList.Add((MonoBehaviour)cState);
 		}

@@ -26,7 +26,6 @@ static class MenuScene
 		cOn.gameObject.SetActive(false);
 		cOff.SoundOnBtnGams = cOn.SoundOnBtnGams = cOn.gameObject;
 		cOff.SoundOffBtnBox = cOn.SoundOffBtnBox = cOff.GetComponent<BoxCollider>();
-		cOff.PlayBtnSc = cOn.PlayBtnSc = cPlay;
 
 		GameObject dots = Make.Obj("Dots", ui, 0, 300);
 		DotAni cDots = dots.AddComponent<DotAni>();

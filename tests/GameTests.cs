@@ -159,7 +159,7 @@ public class GameTests : PlayerTest
 		Assert.Equal(2, cUp.depth);
 		Assert.Equal(0, StageMng.nPoint);
 		Assert.True(HSingleton<HGameMng>.I.bUpCameraMng);
-		Assert.Contains("cannot be tapped", Run("tap CameraChangeBtn"));
+		Assert.Contains("CameraChangeBtn cannot be tapped", Run("tap CameraChangeBtn"));
 	}
 
 	[Fact]

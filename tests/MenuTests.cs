@@ -10,6 +10,7 @@ public class MenuTests : PlayerTest
 	public void LogoPlaysThenTheMenuLoadsAndTheManagerStays()
 	{
 		HMng cMng = HMng.I;
+		Screen.SetResolution(0, 0, false);
 		Run("wait 1.9");
 		Assert.Equal("1_Logoscene", Host.sScene);
 		Run("wait 0.2");
@@ -118,7 +119,7 @@ public class MenuTests : PlayerTest
 	}
 
 	[Fact]
-	public void SkipEndsThePrologueAtAnyStep()
+	public void SkipOnTheFirstPrologueStepLoadsTheGame()
 	{
 		Run("wait 2.1", "tap PlayBtn", "tap SkipBtn", "wait 1.1");
 		Assert.Equal("3_Gamescene", Host.sScene);

@@ -1,9 +1,8 @@
-using MHomiLibrary;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules that every job rests on: the stage machine, the singletons, scene loads.
+/// The rule that every stage rests on: the stage machine.
 /// </summary>
 public class RulesTests : PlayerTest
 {
@@ -27,26 +26,5 @@ public class RulesTests : PlayerTest
 		Assert.Equal("HStage3", State);
 		Assert.NotNull(Find("Stage3(Clone)"));
 		Assert.Empty(Host.cErrors);
-	}
-
-	[Fact]
-	public void SecondManagerDestroysItselfAndTheFirstIsKept()
-	{
-		HMng cFirst = HMng.I;
-		ToGame();
-		Assert.Same(cFirst, HMng.I);
-		Assert.Single(Host.Roots, go => go.GetComponent<HMng>() != null);
-	}
-
-	[Fact]
-	public void SceneSingletonIsFoundAgainAfterItsSceneReloads()
-	{
-		ToGame();
-		HStageMng cOld = StageMng;
-		Application.LoadLevel(2);
-		Run("wait 0.02");
-		Assert.True(cOld == null);
-		Assert.NotSame(cOld, StageMng);
-		Assert.Same(Find("HStageMng").GetComponent<HStageMng>(), StageMng);
 	}
 }

@@ -119,7 +119,6 @@ namespace UnityEngine
 	/// </summary>
 	public class BoxCollider : Collider
 	{
-		public Vector3 center = Vector3.zero;
 		public Vector3 size = Vector3.one;
 	}
 

@@ -349,7 +349,7 @@ namespace UnityEngine
 
 		static bool Overlap(BoxCollider a, BoxCollider b)
 		{
-			Vector3 ca = a.transform.position + a.center, cb = b.transform.position + b.center;
+			Vector3 ca = a.transform.position, cb = b.transform.position;
 			Vector3 ha = Vector3.Scale(a.size, Scale(a.transform)) * 0.5f, hb = Vector3.Scale(b.size, Scale(b.transform)) * 0.5f;
 			return Math.Abs(ca.x - cb.x) < ha.x + hb.x && Math.Abs(ca.y - cb.y) < ha.y + hb.y && Math.Abs(ca.z - cb.z) < ha.z + hb.z;
 		}
