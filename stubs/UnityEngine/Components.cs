@@ -19,12 +19,7 @@ namespace UnityEngine
 		{
 			get
 			{
-				foreach (GameObject go in Host.Active())
-				{
-					Camera c = go.GetComponent<Camera>();
-					if (!(c is null) && c.enabled && go.tag == "MainCamera") return c;
-				}
-				return null;
+				return Host.ActiveComponents<Camera>().Find(c => c.enabled && c.tag == "MainCamera");
 			}
 		}
 

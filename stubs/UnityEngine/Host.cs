@@ -84,7 +84,7 @@ namespace UnityEngine
 			Time.deltaTime = dt * Time.timeScale;
 			Time.time += Time.deltaTime;
 
-			List<MonoBehaviour> cAll = Behaviours();
+			List<MonoBehaviour> cAll = ActiveComponents<MonoBehaviour>();
 			foreach (MonoBehaviour b in cAll)
 			{
 				if (Runs(b) && !b.bStarted)
@@ -98,15 +98,11 @@ namespace UnityEngine
 			{
 				if (Runs(b) && b.bStarted) Send(b, "Update", null);
 			}
-			foreach (GameObject go in Active())
+			foreach (Animation a in ActiveComponents<Animation>())
 			{
-				foreach (Component c in go.cComponents.ToArray())
-				{
-					Animation a = c as Animation;
-					if (!(a is null) && a.enabled && go.activeInHierarchy) a.Advance(Time.deltaTime);
-				}
+				if (a.enabled && a.gameObject.activeInHierarchy) a.Advance(Time.deltaTime);
 			}
-			foreach (MonoBehaviour b in Behaviours())
+			foreach (MonoBehaviour b in ActiveComponents<MonoBehaviour>())
 			{
 				if (Runs(b) && b.bStarted) Send(b, "LateUpdate", null);
 			}
@@ -123,7 +119,7 @@ namespace UnityEngine
 		/// <summary>
 		/// Objects active in the hierarchy, parents before children, in the order they were made.
 		/// </summary>
-		internal static List<GameObject> Active()
+		static List<GameObject> Active()
 		{
 			List<GameObject> cList = new List<GameObject>();
 			foreach (GameObject go in cRoots.ToArray()) AddActive(go, cList);
@@ -137,14 +133,17 @@ namespace UnityEngine
 			for (int i = 0; i < go.transform.childCount; i++) AddActive(go.transform.GetChild(i).gameObject, cList);
 		}
 
-		static List<MonoBehaviour> Behaviours()
+		/// <summary>
+		/// The components of type T on the objects active in the hierarchy, in Active's order.
+		/// </summary>
+		internal static List<T> ActiveComponents<T>()
 		{
-			List<MonoBehaviour> cList = new List<MonoBehaviour>();
+			List<T> cList = new List<T>();
 			foreach (GameObject go in Active())
 			{
 				foreach (Component c in go.cComponents)
 				{
-					if (c is MonoBehaviour) cList.Add((MonoBehaviour)c);
+					if (c is T) cList.Add((T)(object)c);
 				}
 			}
 			return cList;
@@ -320,15 +319,7 @@ namespace UnityEngine
 		/// </summary>
 		static void Triggers()
 		{
-			List<BoxCollider> cBoxes = new List<BoxCollider>();
-			foreach (GameObject go in Active())
-			{
-				foreach (Component c in go.cComponents)
-				{
-					BoxCollider b = c as BoxCollider;
-					if (!(b is null) && b.enabled) cBoxes.Add(b);
-				}
-			}
+			List<BoxCollider> cBoxes = ActiveComponents<BoxCollider>().FindAll(b => b.enabled);
 			HashSet<long> cNow = new HashSet<long>();
 			for (int i = 0; i < cBoxes.Count; i++)
 			{

@@ -45,14 +45,8 @@ namespace UnityEngine
 
 		public static T FindObjectOfType<T>() where T : Object
 		{
-			foreach (GameObject go in Host.Active())
-			{
-				foreach (Component c in go.cComponents)
-				{
-					if (c is T) return (T)(Object)c;
-				}
-			}
-			return null;
+			List<T> cFound = Host.ActiveComponents<T>();
+			return cFound.Count > 0 ? cFound[0] : null;
 		}
 	}
 
