@@ -37,15 +37,16 @@ public class HMng : HSingleton<HMng>
         if (Input.GetKeyDown(KeyCode.Escape))
         {
             nCount++;
+            gTime[0] = Time.time;
         }
         
-        // After a press, the count resets to 1 every 2 seconds, so a second press within that
-        // window reaches 2 and quits.
+        // A press starts a 2 second window; the count then resets to 0, so only a second press
+        // within that window reaches 2 and quits.
         if (nCount.Equals(0) == false)
         {
             if (TimeCtrl(0, 2.0f) == true)
             {
-                nCount = 1;
+                nCount = 0;
             }
         }
 

@@ -266,7 +266,7 @@ public class Stage_1_HeroControl : MonoBehaviour
 			bNumChange = true;
 		}
 
-		if(this.HeroGams.transform.forward == Vector3.up && this.transform.up == Vector3.back)
+		if(this.HeroGams.transform.forward == Vector3.up && this.HeroGams.transform.up == Vector3.back)
 		{
 			bNumChange = true;
 		}

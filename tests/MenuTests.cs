@@ -23,7 +23,7 @@ public class MenuTests : PlayerTest
 	[Fact]
 	public void EscapeQuitsOnlyWhenPressedTwiceWithinTwoSeconds()
 	{
-		Run("wait 3", "key Escape", "wait 3");
+		Run("wait 3", "key Escape", "wait 3", "key Escape", "wait 1");
 		Assert.False(Host.bQuitting);
 		Player.Start();
 		Run("wait 3", "key Escape", "wait 1", "key Escape");
